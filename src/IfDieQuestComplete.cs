@@ -30,7 +30,7 @@ public class IfDieQuestComplete : MonoBehaviour {
 
     private void Life_OnHealthChanged(float current, float max) {
         if (current <= 0) {
-            FindObjectOfType<BaseQuest>().Completed(success);
+            baseQuest.Completed(success);
         }
     }
 }
