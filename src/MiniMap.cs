@@ -21,6 +21,7 @@ public class MiniMap : MonoBehaviour
     void Start()
     {
         GetComponent<Camera>().Render();
+        Resize();
     }
     void Resize()
     {
@@ -36,7 +37,7 @@ public class MiniMap : MonoBehaviour
 
     void Update()
     {
-        if (Camera.main == null && fullMap)
+        if (Camera.main == null || fullMap)
         {
             return;
         }
